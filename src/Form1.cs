@@ -1,9 +1,200 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
 namespace PowerMate
 {
+    /// <summary>
+    /// The main window. It shows the 8 slots of the selected mode in a table, stores each edit in
+    /// set_data, and tells whether that mode differs from device_copy_data, the settings as last
+    /// read from or written to the device.
+    /// </summary>
+    public partial class Form1 : Form
+    {
+        internal SetData set_data = new SetData();
+        internal SetData device_copy_data = new SetData();
+        private Device device = new Device();
+        private bool disp_flag = false;
+
+        public Form1()
+        {
+            InitializeComponent();
+            this.slot_grid_view.Rows.Add(8);
+            this.mode_combo_box.SelectedIndex = 0;
+        }
+
+
+        /// <summary>
+        /// The byte arrays of set_data in the order of the table's columns, null where a column
+        /// holds a single number.
+        /// </summary>
+        private byte[][,] column_data()
+        {
+            return new byte[][,] { null, null, this.set_data.mouse_data, this.set_data.keyboard_data,
+                this.set_data.joypad_data, this.set_data.multimedia_data, null, this.set_data.setting_data };
+        }
+
+
+        /// <summary>
+        /// The slot of the table's current row in the selected mode, or -1 with no current row.
+        /// </summary>
+        private int current_idx()
+        {
+            int ret = -1;
+
+            if (this.slot_grid_view.CurrentRow != null)
+            {
+                ret = this.mode_combo_box.SelectedIndex * 8 + this.slot_grid_view.CurrentRow.Index;
+            }
+            return ret;
+        }
+
+
+        /// <summary>
+        /// Shows the selected mode's 8 slots, byte arrays as two-digit hex bytes, and whether the
+        /// mode differs from the device copy. Returns 0.
+        /// </summary>
+        private int grid_disp()
+        {
+            int ret = 0;
+
+            try
+            {
+                this.disp_flag = true;
+                byte[][,] data = this.column_data();
+                for (int row_num = 0; row_num < 8; row_num++)
+                {
+                    int idx = this.mode_combo_box.SelectedIndex * 8 + row_num;
+                    DataGridViewCellCollection cells = this.slot_grid_view.Rows[row_num].Cells;
+                    for (int col_num = 0; col_num < data.Length; col_num++)
+                    {
+                        if (data[col_num] != null)
+                        {
+                            string[] texts = new string[data[col_num].GetLength(1)];
+                            for (int data_num = 0; data_num < texts.Length; data_num++)
+                            {
+                                texts[data_num] = data[col_num][idx, data_num].ToString("X2");
+                            }
+                            cells[col_num].Value = string.Join(" ", texts);
+                        }
+                    }
+                    cells[0].Value = this.set_data.index[idx].ToString();
+                    cells[1].Value = this.set_data.set_type[idx].ToString();
+                    cells[6].Value = this.set_data.sensitivity[idx].ToString();
+                }
+                this.change_label.Text = this.set_data.DataChangeCheck(this.device_copy_data, (byte)this.mode_combo_box.SelectedIndex)
+                    ? "Changed from the device" : "Same as the device";
+            }
+            catch
+            {
+            }
+            this.disp_flag = false;
+
+            return ret;
+        }
+
+
+        private void mode_combo_box_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.grid_disp();
+        }
+
+
+        /// <summary>
+        /// Stores an edited cell in its slot of set_data: a decimal byte for the type and the
+        /// sensitivity, hex bytes with spaces between for the rest. An entry that isn't a byte,
+        /// or a byte list of the wrong length, changes nothing. The table then shows what is stored.
+        /// </summary>
+        private void slot_grid_view_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if ((this.disp_flag == false) && (0 <= e.RowIndex))
+            {
+                int idx = this.mode_combo_box.SelectedIndex * 8 + e.RowIndex;
+                byte[,] data = this.column_data()[e.ColumnIndex];
+                string[] texts = Convert.ToString(this.slot_grid_view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)
+                    .Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                byte[] values = new byte[texts.Length];
+                bool parse_ok = true;
+                for (int data_num = 0; data_num < texts.Length; data_num++)
+                {
+                    parse_ok &= byte.TryParse(texts[data_num], (data == null) ? NumberStyles.None : NumberStyles.AllowHexSpecifier,
+                        CultureInfo.InvariantCulture, out values[data_num]);
+                }
+                if ((parse_ok == true) && (data != null) && (values.Length == data.GetLength(1)))
+                {
+                    for (int data_num = 0; data_num < values.Length; data_num++)
+                    {
+                        data[idx, data_num] = values[data_num];
+                    }
+                }
+                else if ((parse_ok == true) && (values.Length == 1) && (e.ColumnIndex == 1))
+                {
+                    this.set_data.set_type[idx] = values[0];
+                }
+                else if ((parse_ok == true) && (values.Length == 1) && (e.ColumnIndex == 6))
+                {
+                    this.set_data.sensitivity[idx] = values[0];
+                }
+                this.grid_disp();
+            }
+        }
+
+
+        private void clear_button_Click(object sender, EventArgs e)
+        {
+            this.set_data.data_clear(this.current_idx());
+            this.grid_disp();
+        }
+
+
+        private void device_data_clear_button_Click(object sender, EventArgs e)
+        {
+            this.set_data.device_data_clear(this.current_idx());
+            this.grid_disp();
+        }
+
+
+        private void disp_data_clear_button_Click(object sender, EventArgs e)
+        {
+            this.set_data.disp_data_clear(this.current_idx());
+            this.grid_disp();
+        }
+
+
+        private void all_clear_button_Click(object sender, EventArgs e)
+        {
+            this.set_data.ir_data_all_clear();
+            this.grid_disp();
+        }
+
+
+        /// <summary>
+        /// Sends the device bytes of all 24 slots to the device, which then holds the settings.
+        /// </summary>
+        private void write_button_Click(object sender, EventArgs e)
+        {
+            byte[,] device_data = new byte[24, 8];
+            this.set_data.device_data_get(0, ref device_data);
+            this.device.data_write(device_data);
+            this.device_copy_data.Copy(this.set_data);
+            this.grid_disp();
+        }
+
+
+        /// <summary>
+        /// Takes the device bytes of all 24 slots from the device, which then holds the settings.
+        /// </summary>
+        private void read_button_Click(object sender, EventArgs e)
+        {
+            byte[,] device_data = new byte[24, 8];
+            this.device.data_read(device_data);
+            this.set_data.device_data_set(0, device_data);
+            this.device_copy_data.Copy(this.set_data);
+            this.grid_disp();
+        }
+    }
+
     /// <summary>
     /// One set of settings for all 24 slots. In every array the first dimension is the slot number,
     /// and all of them must keep the length 24 that Init and the clear methods use as their bound.
