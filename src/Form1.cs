@@ -807,24 +807,67 @@ namespace PowerMate
 
         /// <summary>
         /// These element names decide the XML that XmlSerializer reads and writes for each field,
-        /// so renaming one changes the stored format.
+        /// so renaming one changes the stored format. XmlSerializer can't write a 2D array, so each
+        /// one is skipped here and stored under its name through the byte list properties below.
         /// </summary>
         [XmlElement("INDEX")]
         public int[] index;
-        [XmlElement("SETTING_DATA")]
+        [XmlIgnore]
         public byte[,] setting_data;
         [XmlElement("SET_TYPE")]
         public byte[] set_type;
-        [XmlElement("MOUSE_DATA")]
+        [XmlIgnore]
         public byte[,] mouse_data;
-        [XmlElement("KEYBOARD_DATA")]
+        [XmlIgnore]
         public byte[,] keyboard_data;
-        [XmlElement("JOYPAD_DATA")]
+        [XmlIgnore]
         public byte[,] joypad_data;
-        [XmlElement("MULTIMEDIA_DATA")]
+        [XmlIgnore]
         public byte[,] multimedia_data;
         [XmlElement("SENSITIVITY")]
         public byte[] sensitivity;
+        [XmlElement("SETTING_DATA")]
+        public byte[] setting_data_xml
+        {
+            get { return xml_bytes(this.setting_data); }
+            set { Buffer.BlockCopy(value, 0, this.setting_data, 0, value.Length); }
+        }
+        [XmlElement("MOUSE_DATA")]
+        public byte[] mouse_data_xml
+        {
+            get { return xml_bytes(this.mouse_data); }
+            set { Buffer.BlockCopy(value, 0, this.mouse_data, 0, value.Length); }
+        }
+        [XmlElement("KEYBOARD_DATA")]
+        public byte[] keyboard_data_xml
+        {
+            get { return xml_bytes(this.keyboard_data); }
+            set { Buffer.BlockCopy(value, 0, this.keyboard_data, 0, value.Length); }
+        }
+        [XmlElement("JOYPAD_DATA")]
+        public byte[] joypad_data_xml
+        {
+            get { return xml_bytes(this.joypad_data); }
+            set { Buffer.BlockCopy(value, 0, this.joypad_data, 0, value.Length); }
+        }
+        [XmlElement("MULTIMEDIA_DATA")]
+        public byte[] multimedia_data_xml
+        {
+            get { return xml_bytes(this.multimedia_data); }
+            set { Buffer.BlockCopy(value, 0, this.multimedia_data, 0, value.Length); }
+        }
+
+
+        /// <summary>
+        /// The bytes of a 2D array row by row, slot 0 first, as XmlSerializer stores them. The
+        /// setters above copy them back into the arrays the constructor made.
+        /// </summary>
+        private static byte[] xml_bytes(byte[,] p_data)
+        {
+            byte[] ret = new byte[p_data.Length];
+            Buffer.BlockCopy(p_data, 0, ret, 0, ret.Length);
+            return ret;
+        }
     }
 
     static class Program

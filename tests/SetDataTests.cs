@@ -1,3 +1,5 @@
+using System.IO;
+using System.Xml.Serialization;
 using PowerMate;
 using Xunit;
 
@@ -72,6 +74,24 @@ namespace PowerMate.Tests
             wrong_width[0, 0] = 5;
             data.device_data_get(0, ref wrong_width);
             Assert.Equal(5, wrong_width[0, 0]);
+        }
+
+        [Fact]
+        public void settings_go_through_xml_and_back_unchanged()
+        {
+            SetData data = new SetData();
+            data.setting_data[23, 7] = 9;
+            data.joypad_data[8, 4] = 3;
+            data.sensitivity[4] = 5;
+            XmlSerializer serializer = new XmlSerializer(typeof(SetData));
+            StringWriter writer = new StringWriter();
+            serializer.Serialize(writer, data);
+            SetData read = (SetData)serializer.Deserialize(new StringReader(writer.ToString()));
+            for (byte mode_no = 0; mode_no < 3; mode_no++)
+            {
+                Assert.False(read.DataChangeCheck(data, mode_no));
+            }
+            Assert.Equal(9, read.setting_data[23, 7]);
         }
     }
 }
