@@ -452,7 +452,7 @@ namespace PowerMate
             {
                 // Each mode covers 8 consecutive slots, and its first slot is mode × 4 × 2. Mode 0
                 // checks slots 0–7, mode 1 checks slots 8–15 and mode 2 checks slots 16–23.
-                int start_num = (int)p_mode_no * 4 * 2;
+                int start_num = p_mode_no * 4 * 2;
                 int end_num = 8;
                 // A block is skipped when its array size differs from p_CopyData, or when the
                 // mode's window would run past its end.
